@@ -46,7 +46,7 @@ namespace Torvera
                     CommonData.shuangxiunum = Random.Range(1, CommonData.shuangxiusum + 1);
                     var effectParam = Fendeno.EffectParam.LoadFromYaml(System.IO.Path.Combine(AbsolutelyPhysicalPath, CommonData.currentspritename + CommonData.shuangxiunum.ToString(), "asset.yml"));
                     Ext.LoadCustomSprite(sprite, AbsolutelyPhysicalPath + "/" + CommonData.currentspritename + CommonData.shuangxiunum.ToString(), effectParam, template);
-                    CommonData.shuangxiunum++;
+                    CommonData.shuangxiunum = CommonData.shuangxiunum % CommonData.shuangxiusum + 1;
                     return template;
                 }
             }
@@ -72,7 +72,7 @@ namespace Torvera
                     CommonData.shuangxiuyuehuinum = Random.Range(1, CommonData.shuangxiuyuehuisum + 1);
                     var effectParam = Fendeno.EffectParam.LoadFromYaml(System.IO.Path.Combine(AbsolutelyPhysicalPath, CommonData.currentspritename + CommonData.shuangxiuyuehuinum.ToString(), "asset.yml"));
                     Ext.LoadCustomSprite(sprite, AbsolutelyPhysicalPath + "/" + CommonData.currentspritename + CommonData.shuangxiuyuehuinum.ToString(), effectParam, template);
-                    CommonData.shuangxiuyuehuinum++;
+                    CommonData.shuangxiuyuehuinum = CommonData.shuangxiuyuehuinum % CommonData.shuangxiuyuehuisum + 1;
                     return template;
                 }
             }

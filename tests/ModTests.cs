@@ -11,13 +11,15 @@ public class ModTests
     {
         (CommonData.shuangxiutype, CommonData.shuangxiusum, CommonData.shuangxiuyuehuisum) = (type, sum, 2);
         CommonData.shuangxiunum = CommonData.shuangxiuyuehuinum = 1;
-        return string.Join(" ", names.Split(' ').Select(name =>
-        {
-            var template = Portrait.GetTemplate(name);
-            Assert.Equal(2, template.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("Particle System") && !t.gameObject.activeSelf));
-            var sprite = template.GetComponentInChildren<SpriteRenderer>().sprite;
-            return sprite == null ? "none" : sprite.name.Split('/')[^2];
-        }));
+        return string.Join(" ", names.Split(' ').Select(Outfit));
+    }
+
+    static string Outfit(string name)
+    {
+        var template = Portrait.GetTemplate(name);
+        Assert.Equal(2, template.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("Particle System") && !t.gameObject.activeSelf));
+        var sprite = template.GetComponentInChildren<SpriteRenderer>().sprite;
+        return sprite == null ? "none" : sprite.name.Split('/')[^2];
     }
 
     [Fact]
@@ -43,6 +45,9 @@ public class ModTests
         {
             Assert.Matches("^Shuangxiu[1-3] Shuangxiuyuehui[12]$", Show(2, 3, "Shuangxiu Shuangxiuyuehui"));
         }
+        Show(2, 1, "Shuangxiu");
+        CommonData.shuangxiutype = 1;
+        Assert.Equal("Shuangxiu1", Outfit("Shuangxiu"));
     }
 
     [Fact]
